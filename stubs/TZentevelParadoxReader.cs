@@ -39,11 +39,12 @@ namespace PdxViewA
 		public void LoadToRecordset (ref DataSet dataSet)
 		{
 			var file = WindowsPath.InCurrentFolder (FileName);
-			var table = dataSet.Tables [Path.GetFileNameWithoutExtension (file)];
+			var tableName = Path.GetFileNameWithoutExtension (file);
+			var table = dataSet.Tables [tableName];
 			var pxdoc = PX_new ();
 			try {
 				if (table == null)
-					throw new Exception ("The DataSet has no table " + Path.GetFileNameWithoutExtension (file));
+					throw new Exception ("The DataSet has no table " + tableName);
 				if (PX_open_file (pxdoc, file) < 0)
 					throw new Exception ("Could not open file " + file);
 				PX_set_targetencoding (pxdoc, "UTF-8");
