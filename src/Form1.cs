@@ -330,7 +330,7 @@ namespace WindowsApplication1
 		private void Button1_Click (object sender, System.EventArgs e)
 		{
 
-			object PXView = RuntimeHelpers.GetObjectValue(Interaction.CreateObject("PdxViewA.TZentevelParadoxReader", ""));
+			object PXView = Interaction.CreateObject("PdxViewA.TZentevelParadoxReader", "");
 			{
 				var withBlock = PXView;
 				withBlock.GetType().InvokeMember("FileName", System.Reflection.BindingFlags.SetProperty, null, withBlock, new object[] {@"c:\jdoe\delphi\paradoxview\activex\demo\delphi\country.db"});
@@ -357,7 +357,7 @@ namespace WindowsApplication1
 				}
 				else
 				{
-					Interaction.MsgBox(RuntimeHelpers.GetObjectValue(withBlock.GetType().InvokeMember("LastErrorMessage", System.Reflection.BindingFlags.GetProperty, null, withBlock, new object[] { })), MsgBoxStyle.OkOnly, null);
+					Interaction.MsgBox(withBlock.GetType().InvokeMember("LastErrorMessage", System.Reflection.BindingFlags.GetProperty, null, withBlock, new object[] { }), MsgBoxStyle.OkOnly, null);
 				}
 			}
 			PXView = null;
