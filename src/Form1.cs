@@ -331,34 +331,25 @@ namespace WindowsApplication1
 		{
 
 			object PXView = Interaction.CreateObject("PdxViewA.TZentevelParadoxReader", "");
+			PXView.GetType().InvokeMember("FileName", System.Reflection.BindingFlags.SetProperty, null, PXView, new object[] {@"c:\jdoe\delphi\paradoxview\activex\demo\delphi\country.db"});
+			PXView.GetType().InvokeMember("Mode", System.Reflection.BindingFlags.SetProperty, null, PXView, new object[] {4});
+			PXView.GetType().InvokeMember("UniqueFields", System.Reflection.BindingFlags.SetProperty, null, PXView, new object[] {"NAME"});
+			object[] _Args = new object[] {DataSet11};
+			bool[] _CopyBack = new bool[] {true};
+			System.Reflection.ParameterModifier arg1 = new System.Reflection.ParameterModifier(1);
+			arg1[0] = _CopyBack[0];
+			var arg2 = new System.Reflection.ParameterModifier[1];
+			arg2[0] = arg1;
+			PXView.GetType().InvokeMember("LoadToRecordset", System.Reflection.BindingFlags.InvokeMethod, null, PXView, _Args, arg2, null, null);
+			if (_CopyBack[0])
+				DataSet11 = (DataSet1)_Args[0];
+			if (Operators.ConditionalCompareObjectEqual(PXView.GetType().InvokeMember("LastErrorMessage", System.Reflection.BindingFlags.GetProperty, null, PXView, new object[] { }), "", false))
 			{
-				var withBlock = PXView;
-				withBlock.GetType().InvokeMember("FileName", System.Reflection.BindingFlags.SetProperty, null, withBlock, new object[] {@"c:\jdoe\delphi\paradoxview\activex\demo\delphi\country.db"});
-				withBlock.GetType().InvokeMember("Mode", System.Reflection.BindingFlags.SetProperty, null, withBlock, new object[] {4});
-				withBlock.GetType().InvokeMember("UniqueFields", System.Reflection.BindingFlags.SetProperty, null, withBlock, new object[] {"NAME"});
-				object[] _Args; bool[] _CopyBack;
-				{
-					var withBlock1 = new object[1];
-					_Args = withBlock1;
-					withBlock1[0] = DataSet11;
-					_CopyBack = new bool[1];
-					_CopyBack[0] = true;
-				}
-				System.Reflection.ParameterModifier arg1 = new System.Reflection.ParameterModifier(1);
-				arg1[0] = _CopyBack[0];
-				var arg2 = new System.Reflection.ParameterModifier[1];
-				arg2[0] = arg1;
-				withBlock.GetType().InvokeMember("LoadToRecordset", System.Reflection.BindingFlags.InvokeMethod, null, withBlock, _Args, arg2, null, null);
-				if (_CopyBack[0])
-					DataSet11 = (DataSet1)_Args[0];
-				if (Operators.ConditionalCompareObjectEqual(withBlock.GetType().InvokeMember("LastErrorMessage", System.Reflection.BindingFlags.GetProperty, null, withBlock, new object[] { }), "", false))
-				{
-					Interaction.MsgBox("Data succesfully loaded", MsgBoxStyle.OkOnly, null);
-				}
-				else
-				{
-					Interaction.MsgBox(withBlock.GetType().InvokeMember("LastErrorMessage", System.Reflection.BindingFlags.GetProperty, null, withBlock, new object[] { }), MsgBoxStyle.OkOnly, null);
-				}
+				Interaction.MsgBox("Data succesfully loaded", MsgBoxStyle.OkOnly, null);
+			}
+			else
+			{
+				Interaction.MsgBox(PXView.GetType().InvokeMember("LastErrorMessage", System.Reflection.BindingFlags.GetProperty, null, PXView, new object[] { }), MsgBoxStyle.OkOnly, null);
 			}
 			PXView = null;
 		}
