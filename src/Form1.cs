@@ -335,14 +335,12 @@ namespace WindowsApplication1
 			PXView.GetType().InvokeMember("Mode", System.Reflection.BindingFlags.SetProperty, null, PXView, new object[] {4});
 			PXView.GetType().InvokeMember("UniqueFields", System.Reflection.BindingFlags.SetProperty, null, PXView, new object[] {"NAME"});
 			object[] _Args = new object[] {DataSet11};
-			bool[] _CopyBack = new bool[] {true};
 			System.Reflection.ParameterModifier arg1 = new System.Reflection.ParameterModifier(1);
-			arg1[0] = _CopyBack[0];
+			arg1[0] = true;
 			var arg2 = new System.Reflection.ParameterModifier[1];
 			arg2[0] = arg1;
 			PXView.GetType().InvokeMember("LoadToRecordset", System.Reflection.BindingFlags.InvokeMethod, null, PXView, _Args, arg2, null, null);
-			if (_CopyBack[0])
-				DataSet11 = (DataSet1)_Args[0];
+			DataSet11 = (DataSet1)_Args[0];
 			if (Operators.ConditionalCompareObjectEqual(PXView.GetType().InvokeMember("LastErrorMessage", System.Reflection.BindingFlags.GetProperty, null, PXView, new object[] { }), "", false))
 			{
 				Interaction.MsgBox("Data succesfully loaded", MsgBoxStyle.OkOnly, null);
