@@ -334,13 +334,13 @@ namespace WindowsApplication1
 			PXView.GetType().InvokeMember("FileName", System.Reflection.BindingFlags.SetProperty, null, PXView, new object[] {@"c:\jdoe\delphi\paradoxview\activex\demo\delphi\country.db"});
 			PXView.GetType().InvokeMember("Mode", System.Reflection.BindingFlags.SetProperty, null, PXView, new object[] {4});
 			PXView.GetType().InvokeMember("UniqueFields", System.Reflection.BindingFlags.SetProperty, null, PXView, new object[] {"NAME"});
-			object[] _Args = new object[] {DataSet11};
-			System.Reflection.ParameterModifier arg1 = new System.Reflection.ParameterModifier(1);
-			arg1[0] = true;
-			var arg2 = new System.Reflection.ParameterModifier[1];
-			arg2[0] = arg1;
-			PXView.GetType().InvokeMember("LoadToRecordset", System.Reflection.BindingFlags.InvokeMethod, null, PXView, _Args, arg2, null, null);
-			DataSet11 = (DataSet1)_Args[0];
+			object[] args = new object[] {DataSet11};
+			System.Reflection.ParameterModifier byRefModifier = new System.Reflection.ParameterModifier(1);
+			byRefModifier[0] = true;
+			var modifiers = new System.Reflection.ParameterModifier[1];
+			modifiers[0] = byRefModifier;
+			PXView.GetType().InvokeMember("LoadToRecordset", System.Reflection.BindingFlags.InvokeMethod, null, PXView, args, modifiers, null, null);
+			DataSet11 = (DataSet1)args[0];
 			if (Operators.ConditionalCompareObjectEqual(PXView.GetType().InvokeMember("LastErrorMessage", System.Reflection.BindingFlags.GetProperty, null, PXView, new object[] { }), "", false))
 			{
 				Interaction.MsgBox("Data succesfully loaded", MsgBoxStyle.OkOnly, null);
