@@ -23,8 +23,8 @@ namespace System.Data.OleDb
 
 	public class OleDbParameter
 	{
-		public OleDbParameter (string name, OleDbType dataType, int size, string srcColumn)
-			: this (name, dataType, size, ParameterDirection.Input, false, 0, 0, srcColumn, DataRowVersion.Current, null)
+		public OleDbParameter (string parameterName, OleDbType dbType, int size, string srcColumn)
+			: this (parameterName, dbType, size, ParameterDirection.Input, false, 0, 0, srcColumn, DataRowVersion.Current, null)
 		{
 		}
 
